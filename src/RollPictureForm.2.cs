@@ -49,6 +49,7 @@ namespace RollPicture
             this.MainPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.MainPictureBox.TabIndex = 0;
             this.MainPictureBox.TabStop = false;
+            this.MainPictureBox.WaitOnLoad = true;
             // 
             // label1
             // 

@@ -445,6 +445,12 @@ namespace RollPicture
                 this.LeftRepButton.Enabled = false;
                 this.RightRepButton.Enabled = false;
                 this.StartButton.Enabled = true;
+
+                if (this.AutoEndCheckBox.Checked)
+                {
+                    this.AppSave();
+                    System.Environment.Exit(0);
+                }
             }
         }
 
@@ -487,6 +493,12 @@ namespace RollPicture
                 this.LeftRepButton.Enabled = false;
                 this.RightRepButton.Enabled = false;
                 this.StartButton.Enabled = true;
+
+                if (this.AutoEndCheckBox.Checked)
+                {
+                    this.AppSave();
+                    System.Environment.Exit(0);
+                }
             }
         }
     }
