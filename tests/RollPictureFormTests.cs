@@ -9,9 +9,9 @@ namespace RollPicture.Tests
     using Xunit;
 
     /// <summary>
-    /// Drives the real form: Show raises its Load, PerformClick and OnDragDrop reach the handlers
-    /// that InitializeComponent wires. Paths that end in a message box or Environment.Exit are
-    /// left out, since they would block or end the test host.
+    /// Drives the real form: its Load, Click and DragDrop events are raised as Windows Forms raises
+    /// them and reach the handlers that InitializeComponent wires. Paths that end in a message box
+    /// or Environment.Exit are left out, since they would block or end the test host.
     /// </summary>
     public class RollPictureFormTests : IDisposable
     {
@@ -49,8 +49,10 @@ namespace RollPicture.Tests
         {
             Assert.Equal(this.src, this.Get<TextBox>("SrcTextBox").Text);
             Assert.Equal(this.des, this.Get<TextBox>("DesTextBox").Text);
-            Assert.False(this.Get<CheckBox>("AutoEndCheckBox").Checked);
             this.AssertListDone();
+            Properties.Settings.Default.AutoEndCheck = true;
+            this.Raise(this.form, "OnLoad", EventArgs.Empty);
+            Assert.True(this.Get<CheckBox>("AutoEndCheckBox").Checked);
         }
 
         [Fact]
