@@ -112,9 +112,10 @@ namespace RollPicture
 
             foreach (string full_path in full_path_list)
             {
-                if ((0 <= full_path.IndexOf("jpg")) || (0 <= full_path.IndexOf("jpeg")) ||
-                    (0 <= full_path.IndexOf("png")) || (0 <= full_path.IndexOf("gif")) ||
-                    (0 <= full_path.IndexOf("bmp")))
+                string extension = System.IO.Path.GetExtension(full_path).ToLowerInvariant();
+                if ((extension == ".jpg") || (extension == ".jpeg") ||
+                    (extension == ".png") || (extension == ".gif") ||
+                    (extension == ".bmp"))
                 {
                     this.src_file_list.Add(full_path);
                 }
@@ -422,13 +423,17 @@ namespace RollPicture
             // the next file replaces it below.
             this.MainPictureBox.Image = src_image.ToBitmap();
             Cv2.ImWrite(dst_path, src_image);
+            src_image.Dispose();
 
             // Pos moves here, not in the callers, which is why the pair and skip handlers account
             // for the step.
             ++this.src_file_list_pos;
             if (this.src_file_list.Count > this.src_file_list_pos)
             {
+                // The turned preview is released once the next image has replaced it.
+                Image turned_image = this.MainPictureBox.Image;
                 this.MainPictureBox.ImageLocation = this.src_file_list[this.src_file_list_pos];
+                turned_image.Dispose();
             }
             else
             {
@@ -473,11 +478,15 @@ namespace RollPicture
             Cv2.Flip(src_image, src_image, FlipMode.X);
             this.MainPictureBox.Image = src_image.ToBitmap();
             Cv2.ImWrite(dst_path, src_image);
+            src_image.Dispose();
 
             ++this.src_file_list_pos;
             if (this.src_file_list.Count > this.src_file_list_pos)
             {
+                // The turned preview is released once the next image has replaced it.
+                Image turned_image = this.MainPictureBox.Image;
                 this.MainPictureBox.ImageLocation = this.src_file_list[this.src_file_list_pos];
+                turned_image.Dispose();
             }
             else
             {

@@ -85,10 +85,12 @@ namespace RollPicture.Tests
         public void StartFindsImagesInSubfoldersOnly()
         {
             File.WriteAllText(Path.Combine(this.src, "notes.txt"), "not an image");
+            Directory.CreateDirectory(Path.Combine(this.src, "jpg"));
+            File.WriteAllText(Path.Combine(this.src, "jpg", "notes.txt"), "not an image");
             this.Click("StartButton");
             this.AssertListDone();
 
-            string[] images = this.MakeImages("a.png", "sub/b.bmp", "sub/c.jpg");
+            string[] images = this.MakeImages("a.png", "sub/b.bmp", "sub/c.jpg", "D.PNG");
             this.Click("StartButton");
             Assert.Equal(images.OrderBy(x => x), this.List().OrderBy(x => x));
             Assert.Equal(this.List()[0], this.Get<PictureBox>("MainPictureBox").ImageLocation);
