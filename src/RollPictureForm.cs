@@ -7,7 +7,8 @@ namespace RollPicture
     using System.Windows.Forms;
 
     public partial class RollPictureForm : Form
-    {        public RollPictureForm()
+    {
+        public RollPictureForm()
         {
             this.InitializeComponent();
         }
